@@ -357,5 +357,31 @@ namespace CDMR_Kommunikation_V2._0
             }
             base.Dispose(disposing);
         }
+        /// <summary>
+        /// One line per event of getHistory's result, from its three entries (telegrams 227, 226
+        /// and 224): the display text of each (16 characters, 20 for 224 on a CDMR-62) without the
+        /// check bytes behind it, control characters as spaces. A missing entry (null, read
+        /// failed) stays empty, so there are always count lines.
+        /// </summary>
+        private string[] format_history(string[] history, int count)
+        {
+            string[] zeilen = new string[count];
+            for (int i = 0; i < count; i++)
+            {
+                string[] teile = new string[3];
+                for (int j = 0; j < 3; j++)
+                {
+                    string eintrag = (3 * i + j < history.Length && history[3 * i + j] != null) ? history[3 * i + j] : "";
+                    int laenge = (j == 2 && cdmr.Type == "CDMR-62") ? 20 : 16;
+                    char[] zeichen = eintrag.Substring(0, Math.Min(laenge, eintrag.Length)).ToCharArray();
+                    for (int k = 0; k < zeichen.Length; k++)
+                        if (char.IsControl(zeichen[k]))
+                            zeichen[k] = ' ';
+                    teile[j] = new string(zeichen).Trim();
+                }
+                zeilen[i] = string.Join("  ", teile).Trim();
+            }
+            return zeilen;
+        }
     }
 }
