@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
@@ -356,6 +357,113 @@ namespace CDMR_Kommunikation_V2._0
                 components.Dispose();
             }
             base.Dispose(disposing);
+        }
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            // One check before the window shows, so cdmr.Type is set when a button is clicked.
+            DoWorkEventArgs pruefung = new DoWorkEventArgs(null);
+            bgw_checkConnection_DoWork(this, pruefung);
+            bgw_checkConnection_RunWorkerCompleted(this, new RunWorkerCompletedEventArgs(pruefung.Result, null, false));
+            timer1.Start();
+        }
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            if (!bgw_checkConnection.IsBusy)
+                bgw_checkConnection.RunWorkerAsync();
+        }
+        /// <summary>
+        /// Checks the connection while the serial line is taken (_go_sendenempfangen reset). Reads
+        /// the information text into e.Result when a device was newly found.
+        /// </summary>
+        private void bgw_checkConnection_DoWork(object sender, DoWorkEventArgs e)
+        {
+            _go_sendenempfangen.Reset();
+            string vorher = cdmr.Type;
+            cdmr.refreshConnection();
+            if (cdmr.Type != vorher && cdmr.Type != "Kein CDMR verbunden")
+                e.Result = cdmr.getInformation();
+            _go_sendenempfangen.Set();
+        }
+        private void bgw_checkConnection_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            typ_label.Text = cdmr.Type;
+            port_label.Text = cdmr.Port;
+            sn_label.Text = "Serien-Nr: " + cdmr.Sn;
+            if (e.Result != null)
+                info_textBox.Text = ((string)e.Result).Replace("\0", "");
+            if (cdmr.Type == "Kein CDMR verbunden")
+            {
+                info_textBox.Text = "";
+                parametersenden_button.Enabled = false;
+                cleanParameter();
+            }
+        }
+        /// <summary>
+        /// Does a job on the serial line as button1_Click does: timer1 stopped, wait for
+        /// _go_sendenempfangen, the job, timer1 started again. Without a CDMR only the message.
+        /// </summary>
+        private void sendenempfangen(MethodInvoker job)
+        {
+            if (cdmr.Type == "Kein CDMR verbunden")
+            {
+                meldung("Keine Verbindung zu einem CDMR, bitte überprüfen Sie die serielle Verbindung!");
+                return;
+            }
+            timer1.Stop();
+            _go_sendenempfangen.WaitOne();
+            job();
+            timer1.Start();
+        }
+        // Message through FormLoading (mode 2), centred on the form as in button1_Click.
+        private void meldung(string text)
+        {
+            Point location = new Point(this.Location.X + (this.Width - 444) / 2, this.Location.Y + (this.Height - 172) / 2);
+            FormLoading meldung = new FormLoading(location, 2, text);
+            meldung.StartPosition = FormStartPosition.Manual;
+            meldung.ShowDialog();
+        }
+        private void parameterlesen_button_Click(object sender, EventArgs e)
+        {
+            sendenempfangen(delegate
+            {
+                if (cdmr.empfangeParameter())
+                {
+                    Parameter = cdmr.getParameter_gleich();
+                    Parameter_obergrenze = cdmr.getParameter_plus();
+                    Parameter_untergrenze = cdmr.getParameter_minus();
+                    Parameter_Type = cdmr.Type;
+                    insertParameter();
+                    parametersenden_button.Enabled = true;
+                }
+                else
+                    meldung("Die Parameter konnten nicht gelesen werden!");
+            });
+        }
+        private void parametersenden_button_Click(object sender, EventArgs e)
+        {
+            sendenempfangen(delegate
+            {
+                saveParameter();
+                if (cdmr.sendeParameter(Parameter, Parameter_obergrenze, Parameter_untergrenze, Parameter_Type))
+                    meldung("Die Parameter wurden erfolgreich gesendet.");
+                else
+                    meldung("Die Parameter konnten nicht gesendet werden!");
+            });
+        }
+        private void uhrzeit_button_Click(object sender, EventArgs e)
+        {
+            sendenempfangen(delegate
+            {
+                cdmr.Uhrzeit_synchronisieren();
+                info_textBox.Text = cdmr.getInformation().Replace("\0", "");
+            });
+        }
+        private void passwort_button_Click(object sender, EventArgs e)
+        {
+            sendenempfangen(delegate
+            {
+                passwort_label.Text = "Passwort: " + cdmr.getPW();
+            });
         }
         /// <summary>
         /// One line per event of getHistory's result, from its three entries (telegrams 227, 226
