@@ -278,7 +278,10 @@ namespace CDMR_Kommunikation_V2._0
                 for (int i = 0; i < hist_count; i++)
                    listBox1.Items.Add(history_formated[i]);
                 // Close is posted through fl's BeginInvoke so it runs on the thread that owns fl,
-                // without waiting for it here.
+                // without waiting for it here; only fl's window is waited for, which
+                // bgw_LoadingForm may not have made yet.
+                while (fl == null || !fl.IsHandleCreated)
+                    System.Threading.Thread.Sleep(10);
                 fl.BeginInvoke(new MethodInvoker(fl.Close));
 
                 timer1.Enabled = true;
@@ -318,9 +321,11 @@ namespace CDMR_Kommunikation_V2._0
             dialog.Title = "Speichere Ereignisspeicher";
             // The suggested name follows the pattern Type_SN<Sn>_Ereignisspeicher.txt.
             dialog.FileName = cdmr.Type + "_SN" + cdmr.Sn + "_Ereignisspeicher" + ".txt";
+            dialog.InitialDirectory = Speicherpfad;
             DialogResult result = dialog.ShowDialog();
             if (result == DialogResult.OK && dialog.FileName != "")                            // Speichern, falls gültiger Pfad
             {
+                Speicherpfad = Path.GetDirectoryName(dialog.FileName);
                 // OpenFile creates or overwrites the chosen file.
                 System.IO.StreamWriter file = new System.IO.StreamWriter(dialog.OpenFile());
                 file.Write(history_plain);
@@ -360,6 +365,14 @@ namespace CDMR_Kommunikation_V2._0
         }
         private void Form1_Load(object sender, EventArgs e)
         {
+            // Speicherpfad as Form1_FormClosing left it
+            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\CDMR\config.txt"))
+            {
+                StreamReader file = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\CDMR\config.txt");
+                Speicherpfad = file.ReadLine();
+                file.Close();
+            }
+
             // One check before the window shows, so cdmr.Type is set when a button is clicked.
             DoWorkEventArgs pruefung = new DoWorkEventArgs(null);
             bgw_checkConnection_DoWork(this, pruefung);
@@ -414,13 +427,33 @@ namespace CDMR_Kommunikation_V2._0
             job();
             timer1.Start();
         }
-        // Message through FormLoading (mode 2), centred on the form as in button1_Click.
-        private void meldung(string text)
+        // FormLoading centred on the form, as in button1_Click.
+        private FormLoading hinweis(int modus, string text)
         {
             Point location = new Point(this.Location.X + (this.Width - 444) / 2, this.Location.Y + (this.Height - 172) / 2);
-            FormLoading meldung = new FormLoading(location, 2, text);
-            meldung.StartPosition = FormStartPosition.Manual;
-            meldung.ShowDialog();
+            FormLoading hinweis = new FormLoading(location, modus, text);
+            hinweis.StartPosition = FormStartPosition.Manual;
+            return hinweis;
+        }
+        // Message through FormLoading (mode 2).
+        private void meldung(string text)
+        {
+            hinweis(2, text).ShowDialog();
+        }
+        /// <summary>
+        /// Shows the waiting notice fl modally on this worker's thread while button1_Click reads
+        /// the event log; button1_Click closes it through fl.BeginInvoke.
+        /// </summary>
+        private void bgw_LoadingForm_DoWork(object sender, DoWorkEventArgs e)
+        {
+            fl = hinweis(1, "Der Ereignisspeicher wird gelesen, bitte warten ...");
+            fl.ShowDialog();
+            fl.Dispose();
+        }
+        private void bgw_LoadingForm_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            button1.Visible = true;
+            button1.Enabled = true;
         }
         private void parameterlesen_button_Click(object sender, EventArgs e)
         {

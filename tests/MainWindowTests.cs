@@ -82,6 +82,25 @@ namespace CDMR_Kommunikation.Tests
         }
 
         [Fact]
+        public void ReadEventLog_FillsTheList()
+        {
+            Click("uhrzeit_button");                                               // makes the newest event
+            Button button1 = Find<Button>("button1");
+            ListBox liste = Find<ListBox>("listBox1");
+            foreach (int anzahl in new[] { 1, 2 })                                 // the second read meets the first's notice
+            {
+                Find<NumericUpDown>("numericUpDown53").Value = anzahl;
+                button1.PerformClick();
+                for (DateTime ende = DateTime.Now.AddSeconds(10); !button1.Visible && DateTime.Now < ende; )
+                    Application.DoEvents();
+                Assert.Equal(anzahl, liste.Items.Count);
+            }
+            Assert.Matches(@"^Nr\. 001 \d\d\.\d\d\.\d\d  Uhr gestellt  Zeit: \d\d:\d\d:\d\d$", (string)liste.Items[0]);
+            Assert.Matches(@"^Nr\. 002 \d\d\.\d\d\.\d\d  (Eingeschaltet|Uhr gestellt|Param\. gesetzt)  Zeit: ", (string)liste.Items[1]);
+            Assert.True(button1.Visible && button1.Enabled);
+        }
+
+        [Fact]
         public void ClockSet_ReachesTheDevice()
         {
             Click("uhrzeit_button");
