@@ -366,9 +366,10 @@ namespace CDMR_Kommunikation_V2._0
         private void Form1_Load(object sender, EventArgs e)
         {
             // Speicherpfad as Form1_FormClosing left it
-            if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\CDMR\config.txt"))
+            string config = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\CDMR\config.txt";
+            if (File.Exists(config))
             {
-                StreamReader file = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\CDMR\config.txt");
+                StreamReader file = new StreamReader(config);
                 Speicherpfad = file.ReadLine();
                 file.Close();
             }
@@ -442,7 +443,8 @@ namespace CDMR_Kommunikation_V2._0
         }
         /// <summary>
         /// Shows the waiting notice fl modally on this worker's thread while button1_Click reads
-        /// the event log; button1_Click closes it through fl.BeginInvoke.
+        /// the event log; button1_Click closes it through fl.BeginInvoke. Disposed afterwards, so
+        /// that the next read waits for its own notice's window.
         /// </summary>
         private void bgw_LoadingForm_DoWork(object sender, DoWorkEventArgs e)
         {
