@@ -519,9 +519,10 @@ namespace CDMR_Kommunikation_V2._0
             numericUpDown46.Increment = 1;
             numericUpDown46.Value = Convert.ToDecimal(Convert.ToDouble(Parameter[8, 2]));
 
-            // The text is cleared first. If Parameter[8, 3] matches none of the codes below, no
-            // index is set here.
-            comboBox1.Text = "";
+            // The selection, and with it the text, is cleared first, so that the index set below
+            // shows its entry again. If Parameter[8, 3] matches none of the codes below, the box
+            // stays empty.
+            comboBox1.SelectedIndex = -1;
             if (Parameter_Type != "CDMR-51")
             {
                 // Code n selects index n - 1 in the nine-entry list built above.

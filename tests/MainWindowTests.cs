@@ -61,6 +61,7 @@ namespace CDMR_Kommunikation.Tests
         public void SendChangedValue_ChangesTheDeviceTable()
         {
             Click("parameterlesen_button");
+            Click("parameterlesen_button");                                        // a second read keeps Leiter
             Find<NumericUpDown>("numericUpDown8").Value = 1.5m;                    // Relais 1, Zeit
             Assert.Equal("Die Parameter wurden erfolgreich gesendet.", Click("parametersenden_button"));
             form.Close();
@@ -69,6 +70,7 @@ namespace CDMR_Kommunikation.Tests
             cdmr.refreshConnection();
             Assert.True(cdmr.empfangeParameter());
             Assert.Equal("75", cdmr.getParameter_gleich()[1, 6]);
+            Assert.Equal("4", cdmr.getParameter_gleich()[8, 3]);                   // Leiter "L1 | L2 | L3", untouched
             cdmr.closeConnection();
         }
 
