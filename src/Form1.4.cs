@@ -404,7 +404,7 @@ namespace CDMR_Kommunikation_V2._0
             port_label.Text = cdmr.Port;
             sn_label.Text = "Serien-Nr: " + cdmr.Sn;
             if (e.Result != null)
-                info_textBox.Text = ((string)e.Result).Replace("\0", "");
+                info_textBox.Text = format_information((string)e.Result);
             if (cdmr.Type == "Kein CDMR verbunden")
             {
                 info_textBox.Text = "";
@@ -490,7 +490,7 @@ namespace CDMR_Kommunikation_V2._0
             sendenempfangen(delegate
             {
                 cdmr.Uhrzeit_synchronisieren();
-                info_textBox.Text = cdmr.getInformation().Replace("\0", "");
+                info_textBox.Text = format_information(cdmr.getInformation());
             });
         }
         private void passwort_button_Click(object sender, EventArgs e)
@@ -525,6 +525,29 @@ namespace CDMR_Kommunikation_V2._0
                 zeilen[i] = string.Join("  ", teile).Trim();
             }
             return zeilen;
+        }
+        /// <summary>
+        /// One line per display line of getInformation's result, the replies of telegrams 247 down
+        /// to 224 (232 on a CDMR-51) one after another: the display text of each (16 characters,
+        /// 20 for 224 on a CDMR-62) without the two check bytes behind it, control characters as
+        /// spaces. Blank display lines are left out; a shorter text, such as "fail", stays.
+        /// </summary>
+        private string format_information(string information)
+        {
+            string zeilen = "";
+            for (int anfang = 0, telegramm = 247; telegramm >= 224 && anfang < information.Length; telegramm--)
+            {
+                int laenge = (telegramm == 224 && cdmr.Type == "CDMR-62") ? 20 : 16;
+                char[] zeichen = information.Substring(anfang, Math.Min(laenge, information.Length - anfang)).ToCharArray();
+                for (int k = 0; k < zeichen.Length; k++)
+                    if (char.IsControl(zeichen[k]))
+                        zeichen[k] = ' ';
+                string zeile = new string(zeichen).Trim();
+                if (zeile != "")
+                    zeilen += zeile + "\r\n";
+                anfang += laenge + 2;
+            }
+            return zeilen.TrimEnd();
         }
     }
 }

@@ -106,7 +106,9 @@ namespace CDMR_Kommunikation.Tests
         public void ClockSet_ReachesTheDevice()
         {
             Click("uhrzeit_button");
-            Assert.Contains(DateTime.Now.ToString("'Datum: 'dd.MM.yy"), Find<TextBox>("info_textBox").Text);
+            string[] zeilen = Find<TextBox>("info_textBox").Lines;                 // one line per display line
+            Assert.Equal("Typ:  CDMR-62", zeilen[0]);
+            Assert.Contains(DateTime.Now.ToString("'Datum: 'dd.MM.yy"), zeilen);
         }
     }
 }
