@@ -516,11 +516,7 @@ namespace CDMR_Kommunikation_V2._0
                 {
                     string eintrag = (3 * i + j < history.Length && history[3 * i + j] != null) ? history[3 * i + j] : "";
                     int laenge = (j == 2 && cdmr.Type == "CDMR-62") ? 20 : 16;
-                    char[] zeichen = eintrag.Substring(0, Math.Min(laenge, eintrag.Length)).ToCharArray();
-                    for (int k = 0; k < zeichen.Length; k++)
-                        if (char.IsControl(zeichen[k]))
-                            zeichen[k] = ' ';
-                    teile[j] = new string(zeichen).Trim();
+                    teile[j] = anzeigetext(eintrag, 0, laenge);
                 }
                 zeilen[i] = string.Join("  ", teile).Trim();
             }
@@ -538,16 +534,22 @@ namespace CDMR_Kommunikation_V2._0
             for (int anfang = 0, telegramm = 247; telegramm >= 224 && anfang < information.Length; telegramm--)
             {
                 int laenge = (telegramm == 224 && cdmr.Type == "CDMR-62") ? 20 : 16;
-                char[] zeichen = information.Substring(anfang, Math.Min(laenge, information.Length - anfang)).ToCharArray();
-                for (int k = 0; k < zeichen.Length; k++)
-                    if (char.IsControl(zeichen[k]))
-                        zeichen[k] = ' ';
-                string zeile = new string(zeichen).Trim();
+                string zeile = anzeigetext(information, anfang, laenge);
                 if (zeile != "")
                     zeilen += zeile + "\r\n";
                 anfang += laenge + 2;
             }
             return zeilen.TrimEnd();
+        }
+        // Display text of one reply: up to laenge characters from anfang, control characters as
+        // spaces, trimmed.
+        private string anzeigetext(string text, int anfang, int laenge)
+        {
+            char[] zeichen = text.Substring(anfang, Math.Min(laenge, text.Length - anfang)).ToCharArray();
+            for (int k = 0; k < zeichen.Length; k++)
+                if (char.IsControl(zeichen[k]))
+                    zeichen[k] = ' ';
+            return new string(zeichen).Trim();
         }
     }
 }
