@@ -126,6 +126,7 @@ namespace CDMR_Kommunikation_V2._0
                     Port = p;
                     return true;
                 }
+                Schnittstelle.Close();
                 return false;
             }
             // remove connection otherwise
@@ -173,6 +174,7 @@ namespace CDMR_Kommunikation_V2._0
             byte up = 224;                                              //upper border
             byte run = 0;
             failure = false;
+            timeoutcounter = 0;
            
             // determine index
             if (Type == "CDMR-51")
@@ -336,6 +338,7 @@ namespace CDMR_Kommunikation_V2._0
         private bool telegramconsistency()
         {
             failure = false;
+            timeoutcounter = 0;
             byte[] _empfangen = new byte[10];
             // Waits for at least one complete 18-byte reply, or for 100000 loop passes.
             while (Schnittstelle.BytesToRead < 18)
@@ -390,6 +393,7 @@ namespace CDMR_Kommunikation_V2._0
             {
                 uint p = 0;
                 // loop through all current existing serial ports
+                Ports = SerialPort.GetPortNames();
                 bool success = false;
                 // Ports are probed in order, and the first port that answers with a known model is
                 // kept.
@@ -503,14 +507,15 @@ namespace CDMR_Kommunikation_V2._0
             // information to set as cDMR time
             // century, year, month, day ,hour, minute, second
             byte jahr = Convert.ToByte(0x14);
+            DateTime jetzt = DateTime.Now;
             // Two-digit year, for example 2024 gives 24. Years before 2000 make Convert.ToByte
             // throw.
-            byte j = Convert.ToByte(DateTime.Now.Year - 2000);
-            byte m = Convert.ToByte(DateTime.Now.Month);
-            byte t = Convert.ToByte(DateTime.Now.Day);
-            byte stunde = Convert.ToByte(DateTime.Now.Hour);
-            byte minute = Convert.ToByte(DateTime.Now.Minute);
-            byte sekunde = Convert.ToByte(DateTime.Now.Second);
+            byte j = Convert.ToByte(jetzt.Year - 2000);
+            byte m = Convert.ToByte(jetzt.Month);
+            byte t = Convert.ToByte(jetzt.Day);
+            byte stunde = Convert.ToByte(jetzt.Hour);
+            byte minute = Convert.ToByte(jetzt.Minute);
+            byte sekunde = Convert.ToByte(jetzt.Second);
             byte ch1 = 0x00;
             byte ch2 = 0x00;
             byte temp = 0x00;
@@ -576,9 +581,10 @@ namespace CDMR_Kommunikation_V2._0
             // loop through all rows (0-14)
             for (i = 0; (i <= 14)&&(failure==false); i++)
             {
-                // A failed reply sends the scan back to row 0.
+                // A failed reply sends the scan back to row 0 for one new pass.
                 if (resend==true)
                     i=0;
+                resend = false;
                 // initialize timeoutcounter
                 timeoutcounter = 0;
                 // MESSAGE 
@@ -898,7 +904,10 @@ namespace CDMR_Kommunikation_V2._0
 
             Schnittstelle.Write(_tosend, 0, 6);
 
-            do{} while (Schnittstelle.BytesToRead < 18);
+            int count = 0;
+            do{} while (Schnittstelle.BytesToRead < 18 && ++count < 100000);
+            if (count >= 100000)
+                return false;
                 Schnittstelle.Read(_answer, 0, 18);
 
             // compare answer with sent data bytes
@@ -920,6 +929,8 @@ namespace CDMR_Kommunikation_V2._0
             string[] returnarray = new string[500];
             int it = 0;
             BytesToRead=new byte[4096];
+            failure = false;
+            timeoutcounter = 0;
 
             // For each log entry, a select telegram is sent first, then telegrams 227, 226 and 224
             // are read. Each entry therefore fills three slots of the 500-slot result.
@@ -1007,8 +1018,9 @@ namespace CDMR_Kommunikation_V2._0
                     }
                     catch { index = Convert.ToByte(_anzahl);
                         i = 224;
+                        continue;
                     }                 
-                    returnarray[it] = System.Text.Encoding.Default.GetString(BytesToRead);
+                    returnarray[it] = System.Text.Encoding.Default.GetString(BytesToRead, 0, count);
                     returnarray[it] = returnarray[it].Replace("\0", "");
                     it++;
 

@@ -105,12 +105,14 @@ namespace CDMR_Kommunikation_V2._0
                         Parameter[9, 5] = "0";
                     }
 
+                // The step mode chosen on this screen is stored first, so that the column choices
+                // below follow it; the end of the method stores the same value again.
+                Parameter[11, 3] = domainUpDown1.SelectedIndex == 1 ? "1" : "0";
 		        //Parallelschaltung 
                 if (Parameter[11, 3] == "0")
                 {
-                    // This branch reads Parameter[11, 3] as it stood when the method began, not
-                    // the domainUpDown1 choice made on this screen. Any value other than exactly
-                    // "0", including null, takes the else branch and columns 4 and 5.
+                    // Stern ("0") takes columns 2 and 3, Dreieck ("1") the else branch and
+                    // columns 4 and 5.
                     Parameter_obergrenze[1, 2] = Convert.ToString(Convert.ToDouble(numericUpDown6.Maximum) / n);
                     Parameter_untergrenze[1, 2] = Convert.ToString(Convert.ToDouble(numericUpDown6.Minimum) / n);
                     Parameter[1, 2] = Convert.ToString(Convert.ToDouble(numericUpDown6.Value) / n);
@@ -875,9 +877,7 @@ namespace CDMR_Kommunikation_V2._0
 		        Parameter[11, 3] = "0";
                 }
 	        // Only index 1 stores "1". Every other index stores "0", including -1 when nothing is
-	        // selected. This is the last write in the method, so the column choices above were all
-	        // made with the value that was in Parameter[11, 3] before this call. A new step mode
-	        // therefore moves the values into the other column pair only on the next save.
+	        // selected, the same value that the column choices above were made with.
 	        if (domainUpDown1.SelectedIndex == 1) {
 		        Parameter[11, 3] = "1";	
                 }

@@ -208,6 +208,7 @@ namespace CDMR_Kommunikation_V2._0
             // Draws a 4 px dark gray line across the full width at y 330. The pen's brush replaces
             // the black it was created with.
             g.DrawLine(black, new Point(0, 330), new Point(this.Width, 330));
+            black.Dispose();
         }
 
         /// <summary>
@@ -268,8 +269,8 @@ namespace CDMR_Kommunikation_V2._0
                 // history must hold a null after its last entry, because counting stops there.
                 // Three entries count as one event, rounded down, so 7 filled entries give
                 // hist_count 2. If the first entry is null, the loop never runs and hist_count
-                // keeps the requested number.
-                for (tmp = 0; history[tmp] != null; tmp++) 
+                // stays 0.
+                for (tmp = 0, hist_count = 0; history[tmp] != null; tmp++) 
                     hist_count = (tmp + 1) / 3;
 
                 string[] history_formated = format_history(history, hist_count);

@@ -90,6 +90,7 @@ namespace CDMR_Kommunikation.Tests
             Assert.Contains(new[] { "Eingeschaltet", "Uhr gestellt", "Param. gesetzt" }, e => history[1].StartsWith(e));
             Assert.StartsWith("Zeit: ", history[2]);
             Assert.StartsWith("Nr. 002", history[3]);
+            Assert.True(history[3].Length <= 18, history[3]);                   // its own reply, not the end of the 22-byte one before
             Assert.Null(history[6]);
         }
     }

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using Xunit;
 using CDMR_Kommunikation_V2._0;
 
@@ -58,6 +59,22 @@ namespace CDMR_Kommunikation.Tests
                             geschrieben++;
                         }
             Assert.Equal(174, geschrieben);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void StepModeChangedOnScreen_MovesTheValuesOnTheFirstSave()
+        {
+            var form = new Form1();
+            form.Parameter = Parameter("0", "1");                                   // Stern: row 1 columns 2 and 3
+            form.Parameter_obergrenze = Filled("250");
+            form.Parameter_untergrenze = Filled("1");
+            form.Parameter_Type = "CDMR-51";
+            form.insertParameter();
+            ((DomainUpDown)form.Controls.Find("domainUpDown1", true)[0]).SelectedIndex = 1;   // Dreieck
+            form.saveParameter();
+            Assert.Equal("1", form.Parameter[11, 3]);
+            Assert.Equal("12", form.Parameter[1, 4]);                               // the value shown, in Dreieck's column
             form.Dispose();
         }
     }
